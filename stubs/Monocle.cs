@@ -1,0 +1,4 @@
+// Stands in for the game engine: only the scene that a player is added to.
+namespace Monocle;
+
+public class Scene { }
