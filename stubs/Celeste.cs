@@ -19,7 +19,7 @@ public class Level : Scene
 {
     public Session Session;
 
-    public void End() => On.Celeste.Level.End?.Invoke(_ => { }, this);
+    public void End() => (On.Celeste.Level.End ?? ((orig, self) => orig(self)))(_ => { }, this);
 }
 
 public class PlayerDeadBody { }
