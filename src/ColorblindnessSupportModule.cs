@@ -37,7 +37,7 @@ public class ColorblindnessSupportModule : EverestModule
 
     public override void Load()
     {
-        On.Celeste.Player.Added += OnLoad;
+        On.Celeste.Player.Added += OnAdded;
         On.Celeste.Player.Die += OnDie;
         On.Celeste.Level.End += OnEnd;
     }
@@ -69,7 +69,7 @@ public class ColorblindnessSupportModule : EverestModule
     /// <summary>
     /// orig runs first so the player is in the scene before the flag is set.
     /// </summary>
-    private static void OnLoad(On.Celeste.Player.orig_Added orig, Player self, Scene scene)
+    private static void OnAdded(On.Celeste.Player.orig_Added orig, Player self, Scene scene)
     {
         orig.Invoke(self, scene);
 
@@ -80,7 +80,7 @@ public class ColorblindnessSupportModule : EverestModule
 
     public override void Unload()
     {
-        On.Celeste.Player.Added -= OnLoad;
+        On.Celeste.Player.Added -= OnAdded;
         On.Celeste.Player.Die -= OnDie;
         On.Celeste.Level.End -= OnEnd;
     }
